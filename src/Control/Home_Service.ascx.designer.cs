@@ -1,0 +1,6 @@
+namespace DichVuSuaChuaNha.Control {
+    
+    
+    public partial class Home_Service {
+    }
+}

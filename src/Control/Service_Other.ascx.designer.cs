@@ -1,0 +1,6 @@
+namespace DichVuSuaChuaNha.Control {
+    
+    
+    public partial class Service_Other {
+    }
+}

@@ -1,0 +1,55 @@
+namespace DichVuSuaChuaNha.HttpHandlers
+{
+    using System.IO;
+    using System.Web;
+
+    public class CkEditorFileHandler : IHttpHandler
+    {
+        #region IHttpHandler Members
+
+        public bool IsReusable
+        {
+            get { return true; }
+        }
+
+        public void ProcessRequest(HttpContext context)
+        {
+            if (context.Request["fileType"] == "image")
+                SaveImage(context);
+        }
+
+        #endregion
+
+        public void SaveImage(HttpContext context)
+        {
+
+            if (context.Request.Files.Count == 0)
+                return;
+
+            HttpPostedFile imageFile = context.Request.Files[0];
+            string fileName = Path.GetFileName(imageFile.FileName);
+
+            if (string.IsNullOrEmpty(fileName) || !CGlobal.CheckExtImage(Path.GetExtension(fileName)))
+                return;
+
+            string newUrl = Path.Combine(context.Server.MapPath("~/Upload/"), fileName);
+            string strUrl = Path.Combine("/Upload/", fileName);
+
+            imageFile.SaveAs(newUrl);
+
+            this.EndResponse(context.Response,
+                string.Format(@"
+                        <script type=""text/javascript"">
+                            window.parent.CKEDITOR.tools.callFunction(1, '{0}', '');
+                        </script>
+                    ", HttpUtility.JavaScriptStringEncode(strUrl)));
+        }
+
+        private void EndResponse(HttpResponse response, string content)
+        {
+            response.Clear();
+            response.Write(content);
+            response.End();
+        }
+    }
+}
