@@ -40,9 +40,9 @@ namespace DichVuSuaChuaNha.HttpHandlers
             this.EndResponse(context.Response,
                 string.Format(@"
                         <script type=""text/javascript"">
-                            window.parent.CKEDITOR.tools.callFunction(1, '{0}', '');
+                            window.parent.CKEDITOR.tools.callFunction({1}, '{0}', '');
                         </script>
-                    ", HttpUtility.JavaScriptStringEncode(strUrl)));
+                    ", HttpUtility.JavaScriptStringEncode(strUrl), context.Request["CKEditorFuncNum"].ToInt()));
         }
 
         private void EndResponse(HttpResponse response, string content)

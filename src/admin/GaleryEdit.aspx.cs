@@ -3,7 +3,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using Data;
+using DichVuSuaChuaNha.Data;
 
 namespace DichVuSuaChuaNha.admin
 {
