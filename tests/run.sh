@@ -127,7 +127,7 @@ t_gallery() {
 }
 t_service_add() {
     get "$B/admin/EditProduct.aspx?root=product"
-    post "$B/admin/EditProduct.aspx?root=product" "${P}Name=Sơn sửa tường" "${P}Description=Sơn lại nhà cũ" \
+    post "$B/admin/EditProduct.aspx?root=product" "${P}Name=Sơn sửa tường, đổ trần" "${P}Description=Sơn lại nhà cũ" \
         "${P}Contain=<p>Sơn nước cao cấp</p>" "${P}filePicture1=@/dev/null;filename=" "${P}Save=Lưu"
     has "Thêm mới thành công" || return 1
     get "$B/admin/EditProduct.aspx?root=product&ParentId=1"
@@ -135,7 +135,7 @@ t_service_add() {
     post "$B/admin/EditProduct.aspx?root=product&ParentId=1" "${P}Name=Thay vòi sen" "${P}Code=VS1" \
         "${P}filePicture1=@/dev/null;filename=" "${P}Save=Lưu"
     has "EditProduct.aspx?ProductId=1" || return 1
-    get "$B/Service_Detail.aspx?slug=son-sua-tuong" && [ "$code" = 200 ] && has "Sơn nước cao cấp" || return 1
+    get "$B/Service_Detail.aspx?slug=son-sua-tuong-do-tran" && [ "$code" = 200 ] && has "Sơn nước cao cấp" || return 1
     get "$B/admin/ListProduct.aspx?root=product" && has "Sơn sửa tường" && lacks "Thay vòi sen"
 }
 t_service_edit_delete() {
