@@ -28,6 +28,7 @@ http {
     listen 127.0.0.1:$port;
     root $root;
     location = / { rewrite ^ /Home.aspx last; }
+    location ~ /(bin|obj|App_Data)/ { return 404; }
     location / {
       include /etc/nginx/fastcgi_params;
       fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
