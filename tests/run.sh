@@ -43,6 +43,12 @@ post() {
     done
     fetch "${args[@]}" "$url"
 }
+# delete_row URL N: clicks the Nth delete button of the list page last fetched from URL
+delete_row() {
+    local button
+    button=$(grep -o 'name="[^"]*btnDelete"' "$work/text" | sed -n "$2p" | sed 's/name="//; s/"$//')
+    post "$1" "$button=Xóa"
+}
 sign_in() { get "$B/admin/Login.aspx"; post "$B/admin/Login.aspx" txtUsername="$1" txtPass="$2" btnLogin=x; }
 P='ctl00$ContentPlaceHolder1$'
 printf '\x89PNG\r\n\x1a\n' > "$work/pic.png"
@@ -120,9 +126,7 @@ t_gallery() {
     path=$(grep -o '/Upload/tho-dien-[0-9]*\.png' "$site/App_Data/Data.xml") && [ -f "$site$path" ] || return 1
     get "$B/" && has "src=\"$path\"" && has "Thợ điện lành nghề" || return 1
     get "$B/admin/GaleryList.aspx?root=home" && has "Thợ điện lành nghề" || return 1
-    local button
-    button=$(grep -o 'name="[^"]*btnDelete"' "$work/text" | sed -n 2p | sed 's/name="//; s/"$//')
-    post "$B/admin/GaleryList.aspx?root=home" "$button=Xóa" && has "Xóa hình ảnh thành công" || return 1
+    delete_row "$B/admin/GaleryList.aspx?root=home" 2 && has "Xóa hình ảnh thành công" || return 1
     get "$B/admin/GaleryList.aspx?root=home" && lacks "Thợ điện lành nghề" && has "Đội thợ chuyên nghiệp"
 }
 t_service_add() {
@@ -146,9 +150,7 @@ t_service_edit_delete() {
     has "Cập nhật thành công" || return 1
     get "$B/Service_Detail.aspx?slug=chong-tham-mai" && [ "$code" = 200 ] || return 1
     get "$B/admin/ListProduct.aspx?root=product"
-    local button
-    button=$(grep -o 'name="[^"]*btnDelete"' "$work/text" | sed -n 2p | sed 's/name="//; s/"$//')
-    post "$B/admin/ListProduct.aspx?root=product" "$button=Xóa" && has "Xóa danh mục bánh thành công" || return 1
+    delete_row "$B/admin/ListProduct.aspx?root=product" 2 && has "Xóa danh mục bánh thành công" || return 1
     get "$B/Service_Detail.aspx?slug=chong-tham-mai" && [ "$code" = 302 ]
 }
 t_static_edit() {
