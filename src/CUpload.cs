@@ -124,8 +124,11 @@ public class CUpload
         myEncoderParameters.Param[0] = new System.Drawing.Imaging.EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 50L);
 
         string subname = "-" + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString() + DateTime.Now.Millisecond.ToString();
-        objBMP.Save(DirUpload + uploadname.Replace(extFile, "") + subname + extFile, myImageCodecInfo, myEncoderParameters);
-        newFilename = uploadname.Replace(extFile, "") + subname + extFile;
+        objBMP.Save(DirUpload + Path.GetFileNameWithoutExtension(uploadname) + subname + extFile, myImageCodecInfo, myEncoderParameters);
+        objGraphics.Dispose();
+        objBMP.Dispose();
+        imgTemp.Dispose();
+        newFilename = Path.GetFileNameWithoutExtension(uploadname) + subname + extFile;
         return newFilename;
     }
     
@@ -179,8 +182,8 @@ public class CUpload
     }
     public bool KiemTraAnh(HtmlInputFile file, int newwidth)
     {
-        System.Drawing.Image imgTemp = System.Drawing.Image.FromStream(file.PostedFile.InputStream);
-        if (imgTemp.Width > newwidth) return true;
+        using (System.Drawing.Image imgTemp = System.Drawing.Image.FromStream(file.PostedFile.InputStream))
+            if (imgTemp.Width > newwidth) return true;
         return false;
     }
 

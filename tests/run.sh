@@ -57,7 +57,9 @@ printf 'ghi chu' > "$work/notes.txt"
 # CkEditorFileHandler
 t_editor_upload() {
     fetch -F "upload=@$work/pic.png;filename=tho-sua.PNG" "$B/CkEditorFileHandler.ashx?fileType=image&CKEditorFuncNum=3"
-    has "callFunction(3, '/Upload/tho-sua.PNG'" && [ -f "$site/Upload/tho-sua.PNG" ] && get "$B/Upload/tho-sua.PNG" && [ "$code" = 200 ]
+    local url
+    url=$(grep -o "callFunction(3, '/Upload/tho-sua-[0-9]*\.PNG'" "$work/text" | grep -o "/Upload/[^']*") \
+        && [ -f "$site$url" ] && get "$B$url" && [ "$code" = 200 ]
 }
 t_editor_rejects() {
     fetch -F "upload=@$work/notes.txt;filename=notes.txt" "$B/CkEditorFileHandler.ashx?fileType=image"

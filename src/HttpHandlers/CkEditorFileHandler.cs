@@ -32,6 +32,7 @@ namespace DichVuSuaChuaNha.HttpHandlers
             if (string.IsNullOrEmpty(fileName) || !CGlobal.CheckExtImage(Path.GetExtension(fileName)))
                 return;
 
+            fileName = Path.GetFileNameWithoutExtension(fileName) + "-" + System.DateTime.Now.Ticks + Path.GetExtension(fileName);
             string newUrl = Path.Combine(context.Server.MapPath("~/Upload/"), fileName);
             string strUrl = Path.Combine("/Upload/", fileName);
 

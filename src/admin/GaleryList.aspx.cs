@@ -27,7 +27,7 @@ namespace DichVuSuaChuaNha.admin
 
         protected void btnAdd_Click(object sender, EventArgs e)
         {
-            Response.Redirect("/admin/GaleryEdit.aspx?root=home&amp;expandable=0");
+            Response.Redirect("/admin/GaleryEdit.aspx?root=home&expandable=0");
         }
 
         protected void rpProduct_ItemCommand(object source, RepeaterCommandEventArgs e)

@@ -21,7 +21,7 @@ namespace DichVuSuaChuaNha.admin
         }
         protected void btnAdd_Click(object sender, EventArgs e)
         {
-            Response.Redirect("/admin/EditProduct.aspx?root=product&amp;expandable=0");
+            Response.Redirect("/admin/EditProduct.aspx?root=product&expandable=0");
         }
 
         protected void rpProduct_ItemCommand(object source, RepeaterCommandEventArgs e)
