@@ -74,16 +74,14 @@ public class CUpload
         System.Drawing.Image imgTemp = System.Drawing.Image.FromStream(file.PostedFile.InputStream);
         int ExtHeight = imgTemp.Height;
         int ExtWidth = imgTemp.Width;
-        float TiLeDao = (float)ExtHeight / (float)ExtWidth;
-        float TiLeXuoi = (float)ExtWidth / (float)ExtHeight;
+        float TiLeDao = (float)ExtHeight / ExtWidth;
+        float TiLeXuoi = (float)ExtWidth / ExtHeight;
 
-        int newWidth = newwidth;
-        int newHeight = newheight;
-        int tempWidth = newWidth;
+        int tempWidth = newwidth;
         int tempHeight = System.Convert.ToInt32(tempWidth * TiLeDao);
-        if (tempHeight > newHeight)
+        if (tempHeight > newheight)
         {
-            tempHeight = newHeight;
+            tempHeight = newheight;
             tempWidth = System.Convert.ToInt32(tempHeight * TiLeXuoi);
         }
 
@@ -95,31 +93,31 @@ public class CUpload
 
         objGraphics.DrawImage(imgTemp, 0, 0, tempWidth, tempHeight);
 
-        string encoder_type_jpg = "image/jpeg";
+        string mimeType = "image/jpeg";
         switch (extFile)
         {
             case ".jpg":
-                encoder_type_jpg = "image/jpeg";
+                mimeType = "image/jpeg";
                 break;
             case ".jpeg":
-                encoder_type_jpg = "image/jpeg";
+                mimeType = "image/jpeg";
                 break;
             case ".bmp":
-                encoder_type_jpg = "image/bmp";
+                mimeType = "image/bmp";
                 break;
             case ".gif":
-                encoder_type_jpg = "image/gif";
+                mimeType = "image/gif";
                 break;
             case ".tiff":
-                encoder_type_jpg = "image/tiff";
+                mimeType = "image/tiff";
                 break;
             case ".png":
-                encoder_type_jpg = "image/png";
+                mimeType = "image/png";
                 break;
         }
         System.Drawing.Imaging.ImageCodecInfo myImageCodecInfo;
         System.Drawing.Imaging.EncoderParameters myEncoderParameters;
-        myImageCodecInfo = GetEncoderInfo(encoder_type_jpg);
+        myImageCodecInfo = GetEncoderInfo(mimeType);
         myEncoderParameters = new System.Drawing.Imaging.EncoderParameters(1);
         myEncoderParameters.Param[0] = new System.Drawing.Imaging.EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 50L);
 
