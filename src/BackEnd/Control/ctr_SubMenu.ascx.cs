@@ -52,7 +52,7 @@ namespace BackEnd.Control
                 ds.ReadXml(Server.MapPath(xmlPath));
 
                 //lấy nhóm của node hiện tại
-                string Groups_Id = ds.Tables[0].Select("Id = '" + Request["root"].ToString().Replace("'", "''") + "'")[0]["Groups_Id"].ToString();
+                string Groups_Id = ds.Tables[0].Select("Id = '" + Request["root"].Replace("'", "''") + "'")[0]["Groups_Id"].ToString();
                 DataRow[] drs = ds.Tables[1].Select("Groups_Id = " + Groups_Id);
 
                 DataTable clone = new DataTable();
