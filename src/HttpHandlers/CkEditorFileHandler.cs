@@ -33,10 +33,10 @@ namespace DichVuSuaChuaNha.HttpHandlers
                 return;
 
             fileName = Path.GetFileNameWithoutExtension(fileName) + "-" + System.DateTime.Now.Ticks + Path.GetExtension(fileName);
-            string newUrl = Path.Combine(context.Server.MapPath("~/Upload/"), fileName);
+            string filePath = Path.Combine(context.Server.MapPath("~/Upload/"), fileName);
             string strUrl = Path.Combine("/Upload/", fileName);
 
-            imageFile.SaveAs(newUrl);
+            imageFile.SaveAs(filePath);
 
             this.EndResponse(context.Response,
                 string.Format(@"
